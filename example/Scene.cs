@@ -12,10 +12,10 @@ static class Scene {
 			Make("Light", pickup, "Light");
 			Make("Touch", pickup, "TouchObject");
 		}
+		Renderer nightSky = (Renderer)GameObject.Find("NightSky").GetComponent("Renderer");
 		foreach(string name in pickups) {
 			Transform pickup = GameObject.Find(name).transform;
 			pickup.Find("Touch").gameObject.SendMessage("OnTriggerEnter", new Collider());
-			Renderer nightSky = (Renderer)GameObject.Find("NightSky").GetComponent("Renderer");
 			Console.WriteLine($"{name}: light {pickup.Find("Light").light.intensity}, tally {TouchObject.tally}, night {nightSky.alpha}, stars {GameObject.Find("Stars") != null}");
 		}
 	}
